@@ -1,0 +1,23 @@
+using Agilent.B1500.Instrumentation.Models.Generic.Primitives.ServiceInterface;
+
+namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterface
+{
+	public interface ISwmInputDescriptor : IPortDescriptor
+	{
+		int PortNumber { get; }
+	}
+
+	public interface ISwmInputDescriptorSet : IPortDescriptorSet
+	{
+		/// <summary>
+		/// This indexer hides the base indexer so callers get the SWM type without casting.
+		/// </summary>
+		new ISwmInputDescriptor this[int index] { get; }
+		ISwmInputDescriptor[] ToArray();
+	}
+
+	public interface ISwmInputResourceDescriptor : IResourceDescriptor
+	{
+		ISwmInputResourceQualifier Qualifier { get; }
+	}
+}
