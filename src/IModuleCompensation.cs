@@ -10,6 +10,11 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 		bool Enabled { get; }
 	}
 
+	//    No Correction
+	public interface ICmuNullCompensator : ICmuCompensator
+	{
+	}
+
 	//    Default Correction
 	public interface ICmuDefaultCompensator : ICmuCompensator
 	{

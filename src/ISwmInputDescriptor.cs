@@ -16,6 +16,18 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 		ISwmInputDescriptor[] ToArray();
 	}
 
+	public interface ISwmInputResourceQualifier : IResourceQualifier
+	{
+	}
+
+	public interface ISwmCoaxialInputResourceQualifier : ISwmInputResourceQualifier
+	{
+	}
+
+	public interface ISwmTriaxialInputResourceQualifier : ISwmInputResourceQualifier
+	{
+	}
+
 	public interface ISwmInputResourceDescriptor : IResourceDescriptor
 	{
 		ISwmInputResourceQualifier Qualifier { get; }
