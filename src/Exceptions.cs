@@ -51,7 +51,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 		/// The duplicated name is the only message argument, so the message text must use one
 		/// placeholder.
 		/// </summary>
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, duplicatedName); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, duplicatedName); }
 	}
 
 	[Serializable]
@@ -75,7 +75,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 			info.AddValue(Qualify(nameof(path)), path);
 		}
 
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, path); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, path); }
 	}
 
 	[Serializable]
@@ -111,7 +111,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 		/// Arguments are passed in the order input then output, and the message text must use that
 		/// order.
 		/// </summary>
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, input, output); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, input, output); }
 	}
 
 	[Serializable]
@@ -143,7 +143,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 			info.AddValue(Qualify(nameof(model)), model);
 		}
 
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, valid, model); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, valid, model); }
 	}
 
 	[Serializable]
@@ -164,7 +164,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 			info.AddValue(Qualify(nameof(invalidName)), invalidName);
 		}
 
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, invalidName); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, invalidName); }
 	}
 
 	[Serializable]
@@ -196,7 +196,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 			info.AddValue(Qualify(nameof(to)), to);
 		}
 
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, from, to); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, from, to); }
 	}
 
 	[Serializable]
@@ -236,7 +236,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 		/// Only master is a message argument, so the message text cannot refer to the output or
 		/// input values.
 		/// </summary>
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, master); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, master); }
 	}
 
 	[Serializable]
@@ -295,7 +295,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 			info.AddValue(Qualify(nameof(reason)), reason);
 		}
 
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, code, reason); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, code, reason); }
 	}
 
 	[Serializable]
@@ -334,7 +334,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 		/// The message arguments are ordered from, to, invalid, which differs from the constructor
 		/// order.
 		/// </summary>
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, from, to, invalid); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, from, to, invalid); }
 	}
 
 	[Serializable]
@@ -373,7 +373,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 			info.AddValue(Qualify(nameof(master)), master);
 		}
 
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, slave, master); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, slave, master); }
 	}
 
 	[Serializable]
@@ -398,6 +398,6 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 			info.AddValue(Qualify(nameof(input)), input);
 		}
 
-		protected override Agilent.B1500.Nls.NlsMessage CreateNlsMessage(string key) { return new Agilent.B1500.Nls.NlsMessage(key, input); }
+		protected override NlsMessage CreateNlsMessage(string key) { return new NlsMessage(key, input); }
 	}
 }
