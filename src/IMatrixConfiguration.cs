@@ -9,7 +9,7 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 
 		// -- Infromatoins --
 		IDescriptor              ModelName              { get; } // Core info on the Matrix module
-		System.String            Model                  { get; }
+		string                   Model                  { get; }
 		IQualifiedDouble         GpibAddress            { get; set; }
 		IQualifiedDouble[]       GpibAddressCandidates  { get; }
 		IInputPortSet            InputPorts             { get; }
