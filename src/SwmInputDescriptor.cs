@@ -80,9 +80,9 @@ namespace Agilent.B1500.Instrumentation.Models.DalroVik.Primitives.ServiceInterf
 		#region IPortDescriptorSet (explicit)
 		IPortDescriptor IPortDescriptorSet.this[int index] { get { return this[index]; } }
 		#endregion IPortDescriptorSet (explicit)
-		#region ISwmPortDescriptorSet
+		#region ISwmInputDescriptorSet
 		ISwmInputDescriptor ISwmInputDescriptorSet.this[int index] { get { return this[index]; } }
-		#endregion ISwmPortDescriptorSet
+		#endregion ISwmInputDescriptorSet
 
 		public SwmInputDescriptor this[int index] { get { return (SwmInputDescriptor)base[index]; } }
 
